@@ -59,6 +59,11 @@ namespace Teigha.BoundaryRepresentation
 
     protected abstract void DeleteUnmanagedObject();
 
+    ~DisposableWrapper()
+    {
+      Dispose(false);
+    }
+
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
     protected virtual void Dispose(bool fDisposing)
     {

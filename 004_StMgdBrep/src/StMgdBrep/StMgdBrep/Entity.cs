@@ -28,5 +28,10 @@ namespace Teigha.BoundaryRepresentation
 				return false;
 			return OdBrEntity.isEqualTo(GetImpObj(), en2.GetImpObj());
 		}
+
+		protected unsafe override void DeleteUnmanagedObject()
+		{
+			OdBrEntity.destroy(GetImpObj());
+		}
 	}
 }

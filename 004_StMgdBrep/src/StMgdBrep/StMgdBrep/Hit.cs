@@ -22,6 +22,11 @@ namespace Teigha.BoundaryRepresentation
 			return OdBrHit.isEqualTo(GetImpObj(), h2.GetImpObj());
 		}
 
+		protected override unsafe void DeleteUnmanagedObject()
+		{
+			OdBrHit.destroy(GetImpObj());
+		}
+
 		public override int GetHashCode()
 		{
 			return (int)UnmanagedObject.ToInt64();
