@@ -22,8 +22,6 @@ internal struct OdBrEntity
 	// returns a new native handle naming the element
 	internal static unsafe IntPtr create(OdBrEntity element) { IntPtr p = Marshal.AllocHGlobal(sizeof(OdBrEntity)); *(OdBrEntity*)p = element; return p; }
 	internal static unsafe void destroy(OdBrEntity* entity) { Marshal.FreeHGlobal((IntPtr)entity); }
-	// returns the elements of that kind that the owner holds, in order
-	internal static unsafe OdBrEntity[] elements(OdBrEntity* owner, OdBrKind kind) { return HostSolid.elements(*owner, kind); }
 }
 
 internal struct OdBrBrep { }
@@ -120,13 +118,14 @@ internal static class HostSolid
 	}
 
 	// returns the elements of that kind that the owner holds, in order
-	internal static OdBrEntity[] elements(OdBrEntity owner, OdBrKind kind)
+	internal static unsafe OdBrEntity[] elements(OdBrEntity* owner, OdBrKind kind)
 	{
+		int body = owner->m_body;
 		lock (s_lock)
 		{
-			if (!s_bodies[owner.m_body].TryGetValue((owner.m_kind, owner.m_index, kind), out List<int> list))
+			if (!s_bodies[body].TryGetValue((owner->m_kind, owner->m_index, kind), out List<int> list))
 				return new OdBrEntity[0];
-			return list.Select(i => new OdBrEntity { m_body = owner.m_body, m_kind = kind, m_index = i }).ToArray();
+			return list.Select(i => new OdBrEntity { m_body = body, m_kind = kind, m_index = i }).ToArray();
 		}
 	}
 }

@@ -9,7 +9,7 @@ namespace Teigha.BoundaryRepresentation
 	{
 		internal unsafe TopologyEnumerator(BrepEntity owner, BrepEntity startFrom, OdBrKind kind, Func<IntPtr, T> wrap)
 		{
-			m_elements = OdBrEntity.elements(owner.GetImpObj(), kind);
+			m_elements = HostSolid.elements(owner.GetImpObj(), kind);
 			m_wrap = wrap;
 			if (startFrom != null)
 				m_start = IndexOf(startFrom.GetImpObj());
