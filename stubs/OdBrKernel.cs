@@ -1,8 +1,9 @@
-// STAND-IN, not the real thing. The wrappers in 004_StMgdBrep are the managed half of a mixed
-// assembly over a native B-rep kernel (the OdBr* types) and a CAD host's solids, neither of which
-// can be had here. This file stands in for that native half, compiled into the same library:
-// a native handle is a small unmanaged block naming one topology element of one body, and the
-// host's store keeps each body's topology, derived from nested vertex indices. No geometry.
+// STAND-IN, not the real thing. The wrappers in src/Teigha.BoundaryRepresentation are the
+// managed half of a mixed assembly over a native B-rep kernel (the OdBr* types) and a CAD host's
+// solids, neither of which can be had here. This file stands in for that native half, compiled
+// into the same library: a native handle is a small unmanaged block naming one topology element
+// of one body, and the host's store keeps each body's topology, derived from nested vertex
+// indices. No geometry.
 using System;
 using System.Collections.Generic;
 using System.Linq;
