@@ -53,7 +53,7 @@ internal static class HostSolid
 	static int s_next;
 
 	// the host's statics are torn down with the module, as a mixed assembly's native statics are
-	static HostSolid() { b.ModuleUninitializer._ModuleUninitializer.AddHandler(delegate { lock (s_lock) s_bodies.Clear(); }); }
+	static HostSolid() { CrtImplementationDetails.ModuleUninitializer._ModuleUninitializer.AddHandler(delegate { lock (s_lock) s_bodies.Clear(); }); }
 
 	// returns a native OdBrBrep handle for a body given as complexes -> shells -> faces -> loops -> vertex indices
 	internal static IntPtr build(int[][][][][] complexes)
