@@ -9,8 +9,7 @@ namespace DevExpress.UserSkins
       {
          get
          {
-            string[] i= { "Rentevia2021Default", "rentevia2021default." };
-            return i;
+            return new string[] { "Rentevia2021Default", "rentevia2021default." };
          }
       }
 
@@ -18,9 +17,7 @@ namespace DevExpress.UserSkins
       {
          get
          {
-            string[] i = { "Rentevia2021Machine", "rentevia2021machine." };
-
-            return i;
+            return new string[] { "Rentevia2021Machine", "rentevia2021machine." };
          }
       }
 
