@@ -54,7 +54,7 @@ namespace Teigha.BoundaryRepresentation
         return false;
 
       GC.KeepAlive(this);
-      return (IntPtr)m_imp == wrap.m_imp;
+      return m_imp == wrap.m_imp;
     }
 
     protected abstract void DeleteUnmanagedObject();
