@@ -118,7 +118,7 @@ namespace Teigha.BoundaryRepresentation
 		IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
 		IEnumerator<BoundaryLoop> IEnumerable<BoundaryLoop>.GetEnumerator() { return GetEnumerator(); }
 
-		internal FaceLoopCollection(Face Face, BoundaryLoop loop) { m_face = Face; m_loop = loop; }
+		internal FaceLoopCollection(Face face, BoundaryLoop loop) { m_face = face; m_loop = loop; }
 
 		Face m_face;
 		BoundaryLoop m_loop;
