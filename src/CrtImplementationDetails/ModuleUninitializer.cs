@@ -16,7 +16,6 @@ namespace CrtImplementationDetails
 			RuntimeHelpers.PrepareConstrainedRegions();
 			try
 			{
-				RuntimeHelpers.PrepareConstrainedRegions();
 				Monitor.Enter(@lock, ref lockTaken);
 				RuntimeHelpers.PrepareDelegate(handler);
 				Push(handler);
@@ -45,7 +44,6 @@ namespace CrtImplementationDetails
 			RuntimeHelpers.PrepareConstrainedRegions();
 			try
 			{
-				RuntimeHelpers.PrepareConstrainedRegions();
 				Monitor.Enter(@lock, ref lockTaken);
 				foreach (EventHandler handler in this)
 				{

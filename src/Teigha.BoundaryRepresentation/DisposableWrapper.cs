@@ -67,10 +67,7 @@ namespace Teigha.BoundaryRepresentation
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
     protected virtual void Dispose(bool fDisposing)
     {
-      if (fDisposing)
-        DisposeUnmanagedResources();
-      else
-        DisposeUnmanagedResources();
+      DisposeUnmanagedResources();
     }
 
     void DisposeUnmanagedResources()
