@@ -1,5 +1,3 @@
-using DevExpress.UserSkins;
-
 namespace DevExpress.UserSkins
 {
     public class ZaltaRen

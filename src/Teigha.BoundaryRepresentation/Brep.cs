@@ -1,5 +1,4 @@
 using System;
-using System.Security.Permissions;
 using Teigha.Runtime;
 
 namespace Teigha.BoundaryRepresentation

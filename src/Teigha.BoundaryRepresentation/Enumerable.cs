@@ -1,6 +1,5 @@
 using System.Collections;
 using System.Collections.Generic;
-using Teigha.Runtime;
 
 namespace Teigha.BoundaryRepresentation
 {
