@@ -5,7 +5,7 @@ using DevExpress.UserSkins;
 using Teigha.BoundaryRepresentation;
 using Xunit;
 
-public class JobTests
+public class ScientificComputingTests
 {
 	// a box's 6 quads over the corners o .. o + 7: bottom, top, then the 4 sides
 	static int[][] Box(int o) { return new[] { new[] { o, o + 3, o + 2, o + 1 }, new[] { o + 4, o + 5, o + 6, o + 7 }, new[] { o, o + 1, o + 5, o + 4 }, new[] { o + 1, o + 2, o + 6, o + 5 }, new[] { o + 2, o + 3, o + 7, o + 6 }, new[] { o + 3, o, o + 4, o + 7 } }; }
