@@ -57,10 +57,10 @@ public class ScientificComputingTests
 			Assert.Equal(4, edges.Count);
 			Assert.Equal(4, vertices.Count);
 			// edge i joins vertex i and vertex i + 1
-			for (int i = 0; i < 4; i++)
+			for (int i = 0; i < edges.Count; i++)
 			{
 				Assert.Contains(edges[i], vertices[i].Edges);
-				Assert.Contains(edges[i], vertices[(i + 1) % 4].Edges);
+				Assert.Contains(edges[i], vertices[(i + 1) % vertices.Count].Edges);
 			}
 		}
 	}
@@ -95,7 +95,7 @@ public class ScientificComputingTests
 		Assert.Throws<ArgumentException>(() => brep.GetFacesStartingFrom(other.Faces.First()).GetEnumerator());
 
 		LoopEdgeEnumerator walk = loop.GetEdgesStartingFrom(edges[3]).GetEnumerator();
-		for (int i = 0; i < 4; i++)
+		for (int i = 0; i < edges.Count; i++)
 			Assert.True(walk.MoveNext());
 		Assert.False(walk.MoveNext());
 		walk.Reset();
